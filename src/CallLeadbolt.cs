@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Boo.Lang;
 
 /// <summary>
 /// Requests the display ad once when this component starts; Update and Main are empty.
@@ -9,16 +8,16 @@ using Boo.Lang;
 public class CallLeadbolt : MonoBehaviour
 {
 	
-	public override void Start ()
+	public virtual void Start ()
 	{
 		LeadboltAd.loadDisplayAd ();
 	}
 		
-	public override void Update ()
+	public virtual void Update ()
 	{	
 	}
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 

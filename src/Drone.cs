@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Boo.Lang;
 using UnityEngine;
 
 [System.Serializable]
@@ -39,11 +38,11 @@ public class Drone : MonoBehaviour
     isHiting = true;
   }
 
-  public override void Start ()
+  public virtual void Start ()
   {
   }
 
-  public override void Update ()
+  public virtual void Update ()
   {
     // Aiming only runs while the drone camera is up and no strike has been taken; the right 100
     // pixels of the screen are excluded from aiming.
@@ -160,7 +159,7 @@ public class Drone : MonoBehaviour
 
   }
 
-  public override void Main ()
+  public virtual void Main ()
   {
 
   }

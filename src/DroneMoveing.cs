@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Boo.Lang;
 using UnityEngine;
 
 [System.Serializable]
@@ -22,7 +21,7 @@ public class DroneMoveing : MonoBehaviour
 
     public GUISkin guiSkin;
     // Use this for initialization
-    public override void Start ()
+    public virtual void Start ()
     {
         // Loaded from a Resources folder; null if no texture named droneBtn exists there.
         dropDoneBtn=(Texture)Resources.Load("droneBtn",typeof(Texture));
@@ -31,14 +30,14 @@ public class DroneMoveing : MonoBehaviour
     /// <summary>
     /// Draws nothing; it only returns early while paused, after the player dies or on game over.
     /// </summary>
-    public override void OnGUI ()
+    public virtual void OnGUI ()
     {
         if (GameControllerScript.isPause || EnemyBulletCollision.isPlayerDestroyed || GameControllerScript.gameOver) {
             return;
         }
     }
 
-    public override void  Main ()
+    public virtual void  Main ()
     {
 
     }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
 
 
@@ -39,7 +38,7 @@ string m;
 		fireRate = 2;
 	}
 	
-	public override void  Start ()
+	public virtual void  Start ()
 	{
 		navTarget = GameObject.Find ("Player Tank");
 	}
@@ -48,7 +47,7 @@ string m;
 
 	
 	
-	public override void  Update ()
+	public virtual void  Update ()
 	{
 		
 		// Truncated to whole units, so 49.9 counts as 49 for the range checks below.
@@ -110,7 +109,7 @@ string m;
 	}
 }
 	
-	public override void  FireBullet ()
+	public virtual void  FireBullet ()
 	{
 		bool b = true;
 		isStopTank = true;
@@ -137,7 +136,7 @@ string m;
 		
 	}
 
-    public override void Main()
+    public virtual void Main()
     {
 
     }

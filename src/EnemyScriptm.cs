@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
 
 [System.Serializable]
@@ -29,12 +28,12 @@ public class EnemyScriptm : MonoBehaviour
         fireRate = 2;
     }
 
-    public override void Start()
+    public virtual void Start()
     {
         navTarget = GameObject.Find("Player Tank");
     }
 
-    public override void Update()
+    public virtual void Update()
     {
 
         int iDistance = (int)Vector3.Distance(navTarget.transform.position, transform.position);
@@ -100,7 +99,7 @@ public class EnemyScriptm : MonoBehaviour
 
 	}
 
-    public override void FireBullet()
+    public virtual void FireBullet()
     {
         isStopTank = true;
 
@@ -129,7 +128,7 @@ public class EnemyScriptm : MonoBehaviour
 
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
 
 [System.Serializable]
@@ -44,13 +43,13 @@ public class MachineGunScript : MonoBehaviour
         bulletSpeed = 8f;
     }
 
-    public override void Start()
+    public virtual void Start()
     {
         isMachineFire = false;
         target = GameObject.Find("Player Tank").transform;
     }
 	// Update is called once per frame
-	public override void Update ()
+	public virtual void Update ()
 	{
 		if (GameControllerScript.isPause || EnemyBulletCollision.isPlayerDestroyed || GameControllerScript.gameOver) {
 			return;
@@ -99,7 +98,7 @@ public class MachineGunScript : MonoBehaviour
 		}
 	}
 
-    public override void FireBullet()
+    public virtual void FireBullet()
     {
 
         if (Time.time > nextFire)
@@ -127,7 +126,7 @@ public class MachineGunScript : MonoBehaviour
 
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 }

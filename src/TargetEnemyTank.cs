@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
 
 [System.Serializable]
@@ -15,7 +14,7 @@ public class TargetEnemyTank : MonoBehaviour
         speed = 4;
     }
 
-    public override void Start()
+    public virtual void Start()
     {
     }
 
@@ -23,7 +22,7 @@ public class TargetEnemyTank : MonoBehaviour
     /// Turns at most speed radians per second toward the target, e.g. 4 * 0.02 = 0.08 per physics
     /// step; it does not move.
     /// </summary>
-    public override void FixedUpdate()
+    public virtual void FixedUpdate()
     {
 		// Freezes turning while paused or after the player is destroyed.
 		if (GameControllerScript.isPause == false) {
@@ -37,7 +36,7 @@ public class TargetEnemyTank : MonoBehaviour
 		}
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
 
 [System.Serializable]
@@ -8,7 +7,7 @@ public class enemy7 : MonoBehaviour
 
     public float speed;
 
-    public override void Update()
+    public virtual void Update()
     {
         // Moves 2.5 units a second to a fixed world point and stops there; the speed field is
         // unused.
@@ -16,7 +15,7 @@ public class enemy7 : MonoBehaviour
         transform.position = Vector3.MoveTowards(transform.position, new Vector3(-33.22f, 0.109f, 38), step);
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 }
