@@ -7,7 +7,7 @@ public class BackgroundSound : UnityEngine.MonoBehaviour
     {
         // This is read every frame. The indicator shows for any value other than exactly "True",
         // including an unset key.
-        string musicSettingStatus = UnityEngine.PlayerPrefs.GetString("Music On");
+        string musicSettingStatus = UnityEngine.PlayerPrefs.GetString("MusicOn");
         UnityEngine.MonoBehaviour.print("musicStatus" + musicSettingStatus);
         if (musicSettingStatus == "True")
         {

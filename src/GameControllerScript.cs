@@ -149,6 +149,8 @@ public class GameControllerScript : MonoBehaviour {
 		gamelevel=0;
 		xpEarn=0;
 		EnemyBulletCollision.isPlayerDestroyed =false;
+		Joystick.showlevelcompletemenu=false;
+		CannonBulletCollision.helihitcount=0;
 		LoadMyResources();
 		
 		btnpauseWidth=(int)Screen.width/12;
@@ -253,6 +255,12 @@ public class GameControllerScript : MonoBehaviour {
 		         if (Input.GetKeyDown(KeyCode.Escape))   isPause=!isPause;
 
 			
+		}
+		if(Tankselection.level==1 && machineGunDestroyedCount==2 && tankDestroyedCount==9 && !Joystick.showlevelcompletemenu)
+		{
+			Joystick.showlevelcompletemenu=true;
+			PlayerPrefs.SetInt("gamelevelpref",2);
+			PlayerPrefs.Save();
 		}
 		if(Joystick.showlevelcompletemenu == check &&  Tankselection.level ==1) {
 			// timeScale is global and stays set across scene loads, so both buttons below set it

@@ -89,10 +89,33 @@ public class GunScript : MonoBehaviour
 		// While paused, after game over or once the player is destroyed, no gun GUI is drawn.
 		if (GameControllerScript.isPause || EnemyBulletCollision.isPlayerDestroyed || GameControllerScript.gameOver)
 			return;
+		if (GUI.Button(new Rect(btnpauseX, btnpauseY, btnpauseWidth, btnpauseHeight), machineBulletBtn, gunFireTexture))
+			FireBullet();
+		if (droneCount == 0 && GUI.Button(new Rect(btnpauseX, btnpauseY + btnpauseHeight, btnpauseWidth, btnpauseHeight), droneBtn, buttonGUISkin.customStyles[0]))
+		{
+			droneCount++;
+			isDroneButtonActive = true;
+			isDroneActive = true;
+			isDroneView = true;
+			DroneCameraObj.SetActive(true);
+			defaultCam.SetActive(false);
+		}
 	}
 
 	public virtual void FireBullet()
 	{
+		if (Time.time > nextFire)
+		{
+			isMachineFire = true;
+			Rigidbody clone = (Rigidbody)Instantiate(bullet, gunPosition.position, gunPosition.rotation);
+			clone.AddForce(gunPosition.forward * 30000);
+			Transform particle = (Transform)Instantiate(machineGunParticle, gunPosition.position, gunPosition.rotation);
+			Destroy(particle.gameObject, 0.2f);
+			Destroy(clone.gameObject, 1);
+			if (Menu.GameSound)
+				AudioSource.PlayClipAtPoint(bulletSound, gunPosition.position);
+			nextFire = Time.time + fireRate;
+		}
 	}
 
 	public virtual void LoadMyResources()

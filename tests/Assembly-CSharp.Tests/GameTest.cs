@@ -45,5 +45,8 @@ public abstract class GameTest
 		Host.Frame();
 	}
 
+	// Clicks where the last frame drew the texture or button of that name.
+	protected static void ClickDrawn(string name) { Click(Host.Drawn.Find(d => d.Name == name).Rect); }
+
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
 }
