@@ -113,7 +113,7 @@ public static class Scenes
 		forturrentadil aim = turret.AddComponent<forturrentadil>();
 		aim.refernce = Make("Turret Rest", "Untagged", 0, 1, 10);
 		TurretMove steer = turret.AddComponent<TurretMove>();
-		steer.playerTurret = turret;
+		steer.playerTurret = Make("Turret Head", "Untagged", 0, 1.5f, 0, turret.transform);
 		steer.rotateJoystick = rotatePad;
 		Make("TurretParticlePos", "Untagged", 0, 1, 2);
 

@@ -34,6 +34,34 @@ public abstract class GameTest
 		Host.Frame();
 	}
 
+	// Level 1 (scene 2) or level 2 (scene 3), chosen as tank selection does.
+	protected static void StartLevel(int level)
+	{
+		Tankselection.level = level;
+		Load(level + 1);
+	}
+
+	protected static GUISkin Skin()
+	{
+		GUISkin skin = new GUISkin { customStyles = new GUIStyle[10] };
+		for (int i = 0; i < 10; i++)
+			skin.customStyles[i] = new GUIStyle();
+		return skin;
+	}
+
+	// A player's shell and an enemy shell, copied from the prefabs the level's scripts fire.
+	protected static GameObject Shell() { return ((Transform)Object.Instantiate(Find("Turret").GetComponent<TurretPosition>().bullet)).gameObject; }
+
+	// An enemy shell's Start resets the player's state, so the shell flies a frame before it hits.
+	protected static GameObject EnemyShell()
+	{
+		GameObject shell = ((Rigidbody)Object.Instantiate(Find("Enemy Tank 1").GetComponent<EnemyScript1>().bullet)).gameObject;
+		Host.Frame();
+		return shell;
+	}
+
+	protected static int Count(string text) { return Host.Log.FindAll(l => l.Contains(text)).Count; }
+
 	protected static bool Logged(string text) { return Host.Log.Exists(l => l.Contains(text)); }
 
 	protected static bool Drew(string name) { return Host.Drawn.Exists(d => d.Name == name); }
