@@ -106,7 +106,6 @@ public class GunScript : MonoBehaviour
 	{
 		if (Time.time > nextFire)
 		{
-			isMachineFire = true;
 			Rigidbody clone = (Rigidbody)Instantiate(bullet, gunPosition.position, gunPosition.rotation);
 			clone.AddForce(gunPosition.forward * 30000);
 			Transform particle = (Transform)Instantiate(machineGunParticle, gunPosition.position, gunPosition.rotation);

@@ -50,6 +50,15 @@ public static class Scenes
 		return camera;
 	}
 
+	// A prefab that flies and hits: collider and rigidbody.
+	static GameObject Projectile(string name, float size)
+	{
+		GameObject o = Host.Prefab(name);
+		Solid<Collider>(o, size);
+		o.AddComponent<Rigidbody>();
+		return o;
+	}
+
 	static void MainMenu()
 	{
 		GameObject camera = MenuCamera();
@@ -98,9 +107,7 @@ public static class Scenes
 		control.explosion = explosion;
 		player.AddComponent<PlayerPickUp>();
 
-		GameObject shell = Host.Prefab("Shell");
-		Solid<Collider>(shell, 0.5f);
-		shell.AddComponent<Rigidbody>();
+		GameObject shell = Projectile("Shell", 0.5f);
 		shell.AddComponent<CannonBullet>().bulletspeed = 100;
 		shell.AddComponent<CannonBulletCollision>().explosion = explosion;
 		GameObject turret = Make("Turret", "Untagged", 0, 1, 0);
@@ -128,9 +135,7 @@ public static class Scenes
 		flight.gamePlayCam = droneCam.AddComponent<Camera>();
 		flight.defaultCam = defaultCam;
 		flight.guiSkin = skin;
-		GameObject bullet = Host.Prefab("Bullet");
-		Solid<Collider>(bullet, 0.2f);
-		bullet.AddComponent<Rigidbody>();
+		GameObject bullet = Projectile("Bullet", 0.2f);
 		GameObject gunObject = Make("Gun", "Untagged", 0, 1, 1);
 		GunScript gun = gunObject.AddComponent<GunScript>();
 		gun.bullet = bullet.GetComponent<Rigidbody>();
@@ -156,9 +161,7 @@ public static class Scenes
 		fuel.clockFG = Art("fuel fill");
 		fuel.scriptObject = control;
 
-		GameObject enemyShell = Host.Prefab("Enemy Shell");
-		Solid<Collider>(enemyShell, 0.5f);
-		enemyShell.AddComponent<Rigidbody>();
+		GameObject enemyShell = Projectile("Enemy Shell", 0.5f);
 		if (index == 2)
 		{
 			EnemyBulletCollision hit = enemyShell.AddComponent<EnemyBulletCollision>();
@@ -195,9 +198,7 @@ public static class Scenes
 			}
 		}
 
-		GameObject gunBullet = Host.Prefab("Machine Gun Bullet");
-		Solid<Collider>(gunBullet, 0.2f);
-		gunBullet.AddComponent<Rigidbody>();
+		GameObject gunBullet = Projectile("Machine Gun Bullet", 0.2f);
 		MachineGunBulletCollision gunHit = gunBullet.AddComponent<MachineGunBulletCollision>();
 		gunHit.sparkEffect = effect.transform;
 		gunHit.dieEffectsPrefab = explosion.transform;

@@ -24,15 +24,11 @@ namespace UnityEngine
 		public GUIStyle[] customStyles = new GUIStyle[0];
 	}
 
-	public class GUIText : Behaviour
-	{
-		public string text;
-	}
+	public class GUIText : Behaviour { }
 
 	public class GUITexture : Behaviour
 	{
 		public Rect pixelInset;
-		public Texture texture;
 	}
 
 	public static class GUI

@@ -6,7 +6,7 @@ namespace UnityEngine
 {
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
-	public enum KeyCode { None = 0, Return = 13, Escape = 27, Space = 32, LeftControl = 306 }
+	public enum KeyCode { None = 0, Escape = 27, LeftControl = 306 }
 
 	public struct Touch
 	{

@@ -15,10 +15,9 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public float mass = 1;
 
-		// A force over one physics step.
-		public void AddForce(Vector3 force) { velocity += force / mass * Time.deltaTime; }
+		// A force over one physics step, on a mass of 1.
+		public void AddForce(Vector3 force) { velocity += force * Time.deltaTime; }
 	}
 
 	public class Collision
