@@ -61,9 +61,7 @@ namespace UnityEngine
 
 		public static void Reset()
 		{
-			foreach (GameObject o in objects.ToArray())
-				DestroyNow(o);
-			objects.Clear(); invokes.Clear(); routines.Clear(); doomed.Clear(); ignored.Clear();
+			Unload();
 			Log.Clear(); Drawn.Clear(); touches.Clear(); held.Clear(); down.Clear(); up.Clear(); tapped.Clear(); axes.Clear();
 			PlayerPrefs.values.Clear();
 			platform = RuntimePlatform.Android;
@@ -72,12 +70,17 @@ namespace UnityEngine
 			SceneLoader = null;
 		}
 
-		// Unloads the scene's objects and builds scene index through the registered loader.
-		public static void LoadScene(int index)
+		static void Unload()
 		{
 			foreach (GameObject o in objects.ToArray())
 				DestroyNow(o);
 			objects.Clear(); invokes.Clear(); routines.Clear(); doomed.Clear(); ignored.Clear();
+		}
+
+		// Unloads the scene's objects and builds scene index through the registered loader.
+		public static void LoadScene(int index)
+		{
+			Unload();
 			loadedLevel = index;
 			Write("scene " + index + " loaded");
 			if (SceneLoader != null)
