@@ -96,8 +96,9 @@ public class Drone : MonoBehaviour
       isDrop = false;
       isHiting = false;
       GunScript.isDroneActive = false;
-      // A tap that misses every collider still sets isDrop, so hit can hold no collider here.
-      if (hit.collider.gameObject.tag == "MachineGun" ||
+      if (hit.collider == null) {
+        isTime = true;
+      } else if (hit.collider.gameObject.tag == "MachineGun" ||
         hit.collider.gameObject.tag == "MachineGun2" ||
         hit.collider.gameObject.tag == "MachineGun3" ||
         hit.collider.gameObject.tag == "MachineGun4" ||

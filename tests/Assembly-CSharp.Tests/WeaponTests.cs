@@ -45,6 +45,22 @@ public class WeaponTests : GameTest
 	}
 
 	[Fact]
+	public void DroneTapOnNoTargetStillReturnsToTheDefaultCamera()
+	{
+		StartLevel(1);
+		ClickDrawn("dronebtn");
+		Host.Frame();
+		Host.Touch(10, 10);
+		Host.Frame();
+		Host.Lift();
+		Host.Frames(185);
+		Assert.Equal(0, GameControllerScript.tankDestroyedCount + GameControllerScript.machineGunDestroyedCount);
+		Assert.False(GunScript.isDroneView);
+		Assert.NotNull(Find("Main Camera"));
+		Assert.Null(Find("Drone Camera"));
+	}
+
+	[Fact]
 	public void FireButtonLaunchesARocketPerFireRatePushedForward()
 	{
 		StartLevel(1);
