@@ -62,9 +62,7 @@ public class Drone : MonoBehaviour
           }
         }
       } else {
-        // Touch 0 is read without checking Input.touchCount, so this branch needs an active touch
-        // on non-Windows platforms.
-        if (rect.Contains (Input.GetTouch (0).position)) {
+        if (Input.touchCount > 0 && rect.Contains (Input.GetTouch (0).position)) {
           if (Input.GetTouch (0).phase == TouchPhase.Began) {
             isDrop = true;
             mytime = Time.time + 3;

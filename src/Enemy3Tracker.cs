@@ -23,8 +23,7 @@ public class Enemy3Tracker : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 direction2;
         float step;
         UnityEngine.Vector3 newDir;
-        // Rotation happens inside this loop, so with no "Enemy3" objects the turret holds its
-        // current rotation.
+        // With no "Enemy3" objects the turret holds its current rotation.
         for (int i = 0; i < Enemies.Length; i++)
         {
             directionToTarget = Enemies[i].transform.position - this.transform.position;
@@ -34,6 +33,9 @@ public class Enemy3Tracker : UnityEngine.MonoBehaviour
                 this.closest = Enemies[i];
                 closestDistanceSqr = dSqrToTarget;
             }
+        }
+        if (Enemies.Length > 0)
+        {
             this.setXGO(this.closest);
             direction2 = (this.target.transform.position - this.transform.position);
             // The turn rate is 1.5 rad/s, slightly faster than Enemy7Tracker's 1.3.

@@ -20,7 +20,7 @@ public class Enemy7Tracker : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // target keeps the previous closest, so with no Enemy7 objects left the tracker keeps
-        // turning toward the last one.
+        // turning toward the last one while it exists.
         this.target = this.closest;
         UnityEngine.GameObject[] Enemies = default(UnityEngine.GameObject[]);
         Enemies = UnityEngine.GameObject.FindGameObjectsWithTag("Enemy7");
@@ -41,6 +41,7 @@ public class Enemy7Tracker : UnityEngine.MonoBehaviour
             }
             this.target = this.closest;
         }
+        if (!this.target) return;
         direction2 = (this.target.transform.position - this.transform.position);
         step = 1.3f * UnityEngine.Time.deltaTime;
         // The step is 1.3 rad/s, about 0.022 rad per frame at 60 fps. A magnitude delta of 0 keeps

@@ -50,10 +50,11 @@ string m;
 	public virtual void  Update ()
 	{
 		
+		if (!navTarget) return;
 		// Truncated to whole units, so 49.9 counts as 49 for the range checks below.
 		int iDistance = (int)Vector3.Distance (navTarget.transform.position, transform.position);
 	
-			m=forturrentadil.TargetChild.name;
+			m=forturrentadil.TargetChild ? forturrentadil.TargetChild.name : null;
 			// Also wakes when the turret's current target child shares this tank's first child's
 			// name, whatever the distance.
 			if(iDistance<50 || m==transform.GetChild(0).transform.gameObject.name){
@@ -126,8 +127,7 @@ string m;
 			cannonBallInstantiate.transform.LookAt (navTarget.transform);
 			
 			
-			// Force is along the tank's forward, not the bullet's LookAt direction.
-			cannonBallInstantiate.rigidbody.AddForce (transform.forward * 30000);
+			cannonBallInstantiate.rigidbody.AddForce (cannonBallInstantiate.transform.forward * 30000);
 			
 			// Bullets last 1 second, so range is bounded by that lifetime.
 			Destroy (cannonBallInstantiate.gameObject, 1);

@@ -36,6 +36,7 @@ public class EnemyScriptm : MonoBehaviour
     public virtual void Update()
     {
 
+        if (!navTarget) return;
         int iDistance = (int)Vector3.Distance(navTarget.transform.position, transform.position);
 
         // Once within 50 units activation stays true for good; nothing here resets it.
@@ -117,9 +118,7 @@ public class EnemyScriptm : MonoBehaviour
             cannonBallInstantiate.transform.LookAt(navTarget.transform);
 
 
-            // Pushes along the tank's forward axis, so the LookAt above sets only the bullet's
-            // facing.
-            cannonBallInstantiate.rigidbody.AddForce(transform.forward * 30000);
+            cannonBallInstantiate.rigidbody.AddForce(cannonBallInstantiate.transform.forward * 30000);
 
             // Bullet is removed after 1 second whether or not it hit.
             Destroy(cannonBallInstantiate.gameObject, 1);

@@ -11,7 +11,7 @@ public class FirstPersonControl : MonoBehaviour {
 	int gameOverTime;	
 	public static bool isFuelStart = false;
 	bool isFuelEnd = false;
-	public float moveSpeed = 5.0f, turnSpeed = 1e-32f;
+	public float moveSpeed = 5.0f, turnSpeed = 45.0f;
 	public static float maxFuel=100;
 	public static Vector3 defaultpos;
 	// Use this for initialization

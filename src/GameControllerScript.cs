@@ -311,6 +311,7 @@ public class GameControllerScript : MonoBehaviour {
 			
 			if(GUI.Button(new Rect( restartX,  restartY,  restartWidth,  restartHeight), string.Empty, skin.customStyles[0]))
 			{
+				Time.timeScale=1;
 				isPause=false;
 				GunScript.isDroneActive = false;
 				StartCoroutine(Load());
@@ -323,6 +324,7 @@ public class GameControllerScript : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(MMX, MMY, MMWidth, MMHeight), string.Empty, skin.customStyles[0]))
 			{
+				Time.timeScale=1;
 				isPause=false;
 				StartCoroutine(Load());
 				Application.LoadLevel(1);

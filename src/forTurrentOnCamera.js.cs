@@ -10,8 +10,8 @@ public class forTurrentOnCamera : UnityEngine.MonoBehaviour
 	public virtual void  Update (){
 	
 		
-		// This reads the target set by forturrentadil, so it must not run before that has found an
-		// enemy.
+		// This reads the target set by forturrentadil, and waits until that has found an enemy.
+		if (!forturrentadil.target) return;
 		UnityEngine.Vector3 heading = forturrentadil.target.transform.position - this.transform.position;
 		
 		

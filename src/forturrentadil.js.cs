@@ -43,7 +43,8 @@ public class forturrentadil : UnityEngine.MonoBehaviour
 	
 			
 
-		// This throws if no enemy was ever found, or if the target lacks TextureOnObjects.
+		// Until an enemy is found the turret holds still; a target without TextureOnObjects throws.
+		if (!target) return;
 		TextureOnObjects textureScript = (TextureOnObjects)target.GetComponent(typeof(TextureOnObjects));
 		textureScript.enabled = true;
 	

@@ -83,6 +83,7 @@ public class EnemyTests : GameTest
 		GameObject target = new GameObject("Target") { tag = "Enemy3" };
 		target.transform.position = new Vector3(10, 0, 0);
 		target.AddComponent<TextureOnObjects>().enabled = false;
+		new GameObject("Far") { tag = "Enemy3" }.transform.position = new Vector3(20, 0, 0);
 		new GameObject("Enemy 7") { tag = "Enemy7" }.transform.position = new Vector3(-10, 0, 0);
 		new GameObject("Camera").AddComponent<Camera>();
 
@@ -102,6 +103,8 @@ public class EnemyTests : GameTest
 		looker.AddComponent<camrarotatenewgame>().target = player.transform;
 		GameObject follower = new GameObject("Follower");
 		follower.AddComponent<destroy>().player = player.transform;
+		Host.Frame();
+		Assert.InRange(Vector3.Angle(tracker3.transform.forward, Vector3.forward), 1.4f, 1.5f);
 		Host.Frames(3 * 60);
 
 		Assert.True(Vector3.Angle(turner.transform.forward, Vector3.right) < 1);
@@ -113,6 +116,10 @@ public class EnemyTests : GameTest
 		Assert.InRange(Vector3.Angle(menuTurret.transform.forward, Vector3.forward), 19, 21);
 		Assert.True(Vector3.Angle(looker.transform.forward, Vector3.right) < 1);
 		Assert.InRange(Vector3.Distance(follower.transform.position, new Vector3(10, 8, 7)), 0, 0.5f);
+		Find("Enemy 7").SetActive(false);
+		new GameObject("Late Tracker 7").AddComponent<Enemy7Tracker>();
+		Host.Frame();
+		Assert.False(Logged("Exception in Enemy7Tracker"));
 	}
 
 	[Theory]

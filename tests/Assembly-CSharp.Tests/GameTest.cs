@@ -25,6 +25,7 @@ public abstract class GameTest
 		CannonBulletCollision.helihitcount = 0;
 		helidestoryscript.isterrainhit = false;
 		MachineGunBulletCollision.countBulletCollision = 0;
+		forturrentadil.target = forturrentadil.TargetChild = null;
 	}
 
 	protected static void Load(int scene)

@@ -10,9 +10,10 @@ public class LevelTests : GameTest
 		Rect pad = Find("Move Pad").GetComponent<GUITexture>().pixelInset;
 		Host.Touch(pad.center.x, pad.center.y);
 		Host.Frame();
-		Host.Touch(pad.center.x, pad.y + pad.height);
+		Host.Touch(pad.x + pad.width, pad.y + pad.height);
 		Host.Frames(10);
 		Assert.True(Find("Player Tank").transform.position.z > 0.5f);
+		Assert.True(Vector3.Angle(Find("Player Tank").transform.forward, Vector3.forward) > 1);
 		Assert.True(FirstPersonControl.maxFuel < 100);
 	}
 
@@ -32,8 +33,14 @@ public class LevelTests : GameTest
 	[Fact]
 	public void TurretAimsAtEnemy3InViewElseTurnsBack()
 	{
-		StartLevel(1);
+		Tankselection.level = 1;
+		Host.SceneLoader = Scenes.Build;
+		Host.LoadScene(2);
 		GameObject turret = Find("Turret"), target = Find("Enemy Tank 3");
+		target.SetActive(false);
+		Host.Frame();
+		Assert.False(Logged("Exception"));
+		target.SetActive(true);
 		target.transform.position = new Vector3(25, 0, 60);
 		Host.Frames(30);
 		Assert.True(target.GetComponent<TextureOnObjects>().enabled);

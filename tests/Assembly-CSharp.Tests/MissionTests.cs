@@ -60,8 +60,10 @@ public class MissionTests : GameTest
 		Assert.Equal(2, Count("scene 2 loaded"));
 		Host.Key(KeyCode.Escape);
 		Host.Frame();
+		Joystick.showlevelcompletemenu = true;
 		ClickDrawn("menu");
 		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]

@@ -28,7 +28,7 @@ public class WeaponTests : GameTest
 		Assert.True(Find("Drone Camera").activeSelf);
 		Assert.Null(Find("Main Camera"));
 		Host.Frame();
-		Assert.False(Drew("health bar") || Drew("fuel bar"));
+		Assert.False(Drew("health bar") || Drew("fuel bar") || Logged("Exception in Drone"));
 		Vector3 p = Find("Drone Camera").GetComponent<Camera>().WorldToScreenPoint(target.transform.position);
 		if (platform == RuntimePlatform.Android)
 			Host.Touch(p.x, p.y);
